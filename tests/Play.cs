@@ -39,6 +39,15 @@ static class Play
 		return printed.ToString().Substring(from);
 	}
 
+	/// <summary>One push of an axis and back to rest.</summary>
+	public static string Push(string axis, int value, int times = 1)
+	{
+		string printedNow = "";
+		for (int i = 0; i < times; i++)
+			printedNow += Run("axis " + axis + " " + value, "wait 0.1", "axis " + axis + " 0", "wait 0.1");
+		return printedNow;
+	}
+
 	public static string Gui { get { return string.Join("\n", Engine.guiLines); } }
 	public static string Scene { get { return Application.loadedLevelName; } }
 	public static GameObject Find(string name) { return GameObject.Find(name); }
