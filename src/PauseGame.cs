@@ -90,7 +90,7 @@ public class PauseGame : MonoBehaviour {
 			botao = new Rect(posX,posY+tamanhoY/10,tamanhoX,tamanhoY);
 			if(GUI.Button(botao,"Exit Game")){
 				Time.timeScale = 1;
-				Application.LoadLevel("Menu"); 
+				Application.LoadLevel("MainMenu"); 
 			}
 			if(opcaoAtual == 2){
 				GUI.Button(botao," ");

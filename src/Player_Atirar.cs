@@ -18,7 +18,7 @@ public class Player_Atirar : MonoBehaviour {
 				// An armaAtual outside 1..3 already failed VerificarTiro, so municaoAtual is
 				// assigned before it is used.
 				if(armaAtual == 1){	municaoAtual = Instantiate(Municao01) as GameObject; }
-				if(armaAtual == 3){ GerarMunicaoCarabina(); municaoAtual = Instantiate(Municao02) as GameObject; }
+				if(armaAtual == 3){ GerarMunicaoCarabina(); }
 				if(armaAtual == 2){ municaoAtual = Instantiate(Municao03) as GameObject; } //se for bazuca
 				
 				// The shot starts at this object's position and rotation.

@@ -49,6 +49,7 @@ public class Player_ControllerAnimation : MonoBehaviour {
 			// Otherwise the controller is re-enabled every frame, and movement input picks the run
 			// or idle clip for the current weapon.
 			jogador.enabled = true;
+			if(!Input.GetButton("Atirar")) atirando = false;
 			animation.Stop("RevolverPulando");
 			// Any nonzero axis counts as running, including smoothed values close to zero.
 			if(h != 0 || v != 0){
