@@ -13,6 +13,7 @@ public class Game_CheckPoint : MonoBehaviour {
 	}
 	
 	public void VoltarUltimoCheckPoint(){
+		GameObject.Find("Player").transform.position = Static_Game.posicaoRespawn;
 	}
 	
 	

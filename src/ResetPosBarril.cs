@@ -23,6 +23,17 @@ public class ResetPosBarril : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
+		// MoverBloco's move takes one second, from antigaPos to novaPos.
+		if(movendo)
+		{
+			porcentagem += Time.deltaTime;
+			transform.position = Vector3.Lerp(antigaPos, novaPos, porcentagem);
+			if(porcentagem >= 1)
+			{
+				porcentagem = 0;
+				movendo = false;
+			}
+		}
 	}
 	
 	public void ResetPosition()

@@ -34,8 +34,8 @@ public class SCR_Interface : MonoBehaviour
 				player = GameObject.Find ("Player");
 				SCR_Player healthPlayer;
 				healthPlayer = player.GetComponent<SCR_Player> ();
-				healthAtual = healthPlayer.hp.qtAtualHealth;
-				lifeAtual = healthPlayer.hp.qtLife;
+				healthAtual = Static_Game.hpAtual;
+				lifeAtual = Static_Game.vidaAtual;
 				
 				//quarto de tela de uso da energia
 				//pegar quantos por cento usou e retirar na barra
