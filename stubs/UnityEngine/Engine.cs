@@ -174,11 +174,6 @@ namespace UnityEngine
 		static void Destroyed(Object o)
 		{
 			o.destroyed = true;
-			if (o is Component c)
-			{
-				c.gameObject.components.Remove(c);
-				return;
-			}
 			GameObject go = (GameObject)o;
 			objects.Remove(go);
 			foreach (Component part in go.components) part.destroyed = true;
@@ -189,7 +184,7 @@ namespace UnityEngine
 		static bool PendingDestroy(GameObject go)
 		{
 			for (Transform t = go.transform; t != null; t = t.parent)
-				if (toDestroy.Contains(t.gameObject) || toDestroy.Contains(t)) return true;
+				if (toDestroy.Contains(t.gameObject)) return true;
 			return false;
 		}
 

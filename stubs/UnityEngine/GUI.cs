@@ -81,16 +81,7 @@ namespace UnityEngine
 			return text;
 		}
 
-		public static string TextArea(Rect position, string text, int maxLength)
-		{
-			Record("TextArea", position, Quoted(text));
-			return text;
-		}
-
-		public static string TextArea(Rect position, string text, GUIStyle style)
-		{
-			Record("TextArea", position, Quoted(text));
-			return text;
-		}
+		public static string TextArea(Rect position, string text, int maxLength) { return TextArea(position, text); }
+		public static string TextArea(Rect position, string text, GUIStyle style) { return TextArea(position, text); }
 	}
 }

@@ -39,12 +39,11 @@ namespace UnityEngine
 		/// <summary>Clones the object with its children and components, names it Name(Clone) and puts it in the scene.</summary>
 		static Object Instantiate(Object original, Action<Transform> place)
 		{
-			GameObject source = original is Component c ? c.gameObject : (GameObject)original;
-			GameObject clone = Engine.Clone(source, null);
-			clone.name = source.name + "(Clone)";
+			GameObject clone = Engine.Clone((GameObject)original, null);
+			clone.name = original.name + "(Clone)";
 			if (place != null) place(clone.transform);
 			Engine.AwakeTree(clone);
-			return original is Component ? clone.GetComponent(original.GetType()) : clone;
+			return clone;
 		}
 	}
 
@@ -77,12 +76,10 @@ namespace UnityEngine
 			return c;
 		}
 
-		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
-
-		public Component GetComponent(Type type)
+		public T GetComponent<T>() where T : Component
 		{
 			foreach (Component c in components)
-				if (type.IsInstanceOfType(c)) return c;
+				if (c is T found) return found;
 			return null;
 		}
 
