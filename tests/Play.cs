@@ -49,6 +49,5 @@ static class Play
 	}
 
 	public static string Gui { get { return string.Join("\n", Engine.guiLines); } }
-	public static string Scene { get { return Application.loadedLevelName; } }
 	public static GameObject Find(string name) { return GameObject.Find(name); }
 }

@@ -95,7 +95,7 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		private Color pending;
-		public Color shown;
+		internal Color shown;
 
 		public Texture2D(int width, int height) { }
 
