@@ -46,11 +46,11 @@ public static class Scenes
 		foreach (string clip in clips) animation.AddClip(clip, 1);
 	}
 
-	static void Sphere(GameObject o, float radius, bool trigger)
+	static void Trigger(GameObject o, float radius)
 	{
 		SphereCollider sphere = o.AddComponent<SphereCollider>();
 		sphere.radius = radius;
-		sphere.isTrigger = trigger;
+		sphere.isTrigger = true;
 	}
 
 	static void Kinematic(GameObject o)
@@ -111,7 +111,7 @@ public static class Scenes
 	static GameObject Shot<T>(string name) where T : Component, new()
 	{
 		GameObject shot = At(name);
-		Sphere(shot, 0.3f, true);
+		Trigger(shot, 0.3f);
 		Kinematic(shot);
 		shot.AddComponent<T>();
 		return Engine.Prefab(shot);
@@ -154,29 +154,29 @@ public static class Scenes
 		Player();
 		Vector3 inicio = Static_Game.posPier;
 		GameObject agua = At("Agua", inicio + new Vector3(4, 0, 0));
-		Sphere(agua, 1, true);
+		Trigger(agua, 1);
 		Audio(agua, "splash", 1);
 		agua.AddComponent<Die>().fade = agua.AddComponent<SCR_FadeIN>();
 		GameObject piranha = At("Piranha", inicio + new Vector3(0, 0, -12));
-		Sphere(piranha, 0.5f, true);
+		Trigger(piranha, 0.5f);
 		Kinematic(piranha);
 		Clips(piranha, "MastigarPiranha");
 		Audio(piranha, "mastigar", 1);
 		piranha.AddComponent<Piranha>().velocidade = 3;
-		Sphere(At("PierPrebab", inicio + new Vector3(0, 0, -9)), 0.5f, true);
+		Trigger(At("PierPrebab", inicio + new Vector3(0, 0, -9)), 0.5f);
 		GameObject ponte = At("PecaPonte", inicio + new Vector3(0, 0, -7));
-		Sphere(ponte, 0.5f, true);
+		Trigger(ponte, 0.5f);
 		Clips(ponte, "CairPecas");
 		ponte.AddComponent<Playanimation>();
 		At("Peca", ponte.transform.position).transform.parent = ponte.transform;
 		GameObject caixa = At("Caixa", inicio + new Vector3(0, 0, -5));
-		Sphere(caixa, 0.5f, true);
+		Trigger(caixa, 0.5f);
 		caixa.AddComponent<TirarCaixas>();
 		GameObject diePeixe = At("DiePeixe", inicio + new Vector3(0, 0, -3));
-		Sphere(diePeixe, 0.5f, true);
+		Trigger(diePeixe, 0.5f);
 		diePeixe.AddComponent<DiePeixe>();
 		GameObject saida = At("Saida", inicio + new Vector3(-4, 0, 0));
-		Sphere(saida, 0.5f, true);
+		Trigger(saida, 0.5f);
 		saida.AddComponent<TrocaDeCena>().tempoFade = 2;
 	}
 
@@ -185,48 +185,48 @@ public static class Scenes
 		Player();
 		Vector3 inicio = Static_Game.posGame01;
 		GameObject croc = At("Croc");
-		Sphere(croc, 2.5f, true);
+		Trigger(croc, 2.5f);
 		Clips(croc, "CrocEmergir", "CrocSacudir", "CrocAtacar");
 		GameObject municao = At("municaoCroc");
-		Sphere(municao, 0.3f, true);
+		Trigger(municao, 0.3f);
 		municao.AddComponent<Croc_Municao>();
 		croc.AddComponent<IACroc>().prefabMunicaoCroc = Engine.Prefab(municao);
 		GameObject criador = At("CriarCroc", new Vector3(inicio.x + 6, 24.7f, inicio.z));
-		Sphere(criador, 2, true);
+		Trigger(criador, 2);
 		criador.AddComponent<CriarCroc>().prefabCroc = Engine.Prefab(croc);
 
 		GameObject grande = At("MacacoGrande");
-		Sphere(grande, 1.5f, true);
+		Trigger(grande, 1.5f);
 		grande.AddComponent<NavMeshAgent>();
 		Clips(grande, "MacacoGCorrendo", "MacacoGRespirar", "MacacoGTremor", "MacacoGSoco", "MacacoGComemorar");
 		grande.AddComponent<IAMonkeyAttack>();
 		GameObject soco = At("Soco");
 		soco.transform.parent = grande.transform;
-		Sphere(soco, 1.5f, true);
+		Trigger(soco, 1.5f);
 		soco.AddComponent<AISocoMacacoG>();
 		GeradorDeMacacos gerador = At("GeradorDeMacacos").AddComponent<GeradorDeMacacos>();
 		gerador.macaco01 = At("Macaco01", inicio + new Vector3(0, 0, -30));
 		gerador.macacoGrande = Engine.Prefab(grande);
 		GameObject pequeno = At("MacacoPequeno", inicio + new Vector3(0, 0, -34));
-		Sphere(pequeno, 0.5f, true);
+		Trigger(pequeno, 0.5f);
 		pequeno.AddComponent<NavMeshAgent>();
 		Clips(pequeno, "MacacoPAndando", "MacacoPAtaque", "MacacoPIdle1", "MacacoPIdle2");
 		pequeno.AddComponent<IAMonkeySmall>();
 
 		GameObject barril = At("Barril", inicio + new Vector3(-2.5f, 0, 0));
-		Sphere(barril, 0.5f, false);
+		barril.AddComponent<SphereCollider>();
 		Kinematic(barril);
 		barril.AddComponent<ResetPosBarril>();
 		GameObject reset = At("ResetarPuzzleBarril", inicio + new Vector3(-3, 0, -3));
-		Sphere(reset, 0.5f, true);
+		Trigger(reset, 0.5f);
 		reset.AddComponent<ResetarPuzzleBarril>().barrils = new[] { barril };
 		GameObject checkPoint = At("CheckPoint", inicio + new Vector3(0, 0, 3));
-		Sphere(checkPoint, 0.5f, true);
+		Trigger(checkPoint, 0.5f);
 		checkPoint.AddComponent<Game_CheckPoint>();
 		At("ControladorRespawn").AddComponent<ControladorRespawn>();
 		Add<SCR_Interface>(At("Interface"));
 		GameObject boss = At("TrocarCenaBoss", inicio + new Vector3(0, 0, 7));
-		Sphere(boss, 0.5f, true);
+		Trigger(boss, 0.5f);
 		boss.AddComponent<TrocarCenaBoss>();
 	}
 }

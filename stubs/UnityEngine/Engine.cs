@@ -122,8 +122,7 @@ namespace UnityEngine
 
 		internal static void AwakeTree(GameObject root)
 		{
-			foreach (Component c in root.components.ToArray())
-				if (c is MonoBehaviour m) Call(m, "Awake", null);
+			Send(root, "Awake", null);
 			foreach (Transform child in root.transform.children.ToArray()) AwakeTree(child.gameObject);
 		}
 
