@@ -31,7 +31,6 @@ public class Camera3D : MonoBehaviour
 			{
 				transform.position = new Vector3(transform.position.x, transform.position.y, 152);
 			}
-			transform.position = new Vector3(transform.position.x, transform.position.y, 152);
 			transform.LookAt(jogador.transform);
 		}
 	}

@@ -17,9 +17,9 @@ public class ControladorRespawn : MonoBehaviour
 			Static_Game.hpAtual = 3;
 			Static_Game.vidaAtual = 3;
 		}
-		// Acts only when hp is exactly 0. With lives left, it moves the player to the respawn
+		// Acts when hp is 0 or below. With lives left, it moves the player to the respawn
 		// point, spends one life, refills hp to 3 and saves; otherwise it is game over.
-		if(Static_Game.hpAtual == 0)
+		if(Static_Game.hpAtual <= 0)
 		{
 			if(Static_Game.vidaAtual == 0)
 			{

@@ -16,7 +16,7 @@ public class IACroc : MonoBehaviour {
 		
 		contador = 0;
 		
-		distancia = Vector3.Distance(transform.position,player.transform.position);
+		if(player != null) distancia = Vector3.Distance(transform.position,player.transform.position);
 		
 		foi = false;
 		atacou = false;
@@ -25,7 +25,7 @@ public class IACroc : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		
+		if(player == null) return;
 			distancia = Vector3.Distance(transform.position,player.transform.position);
 			
 			// Within 5 units the attack cycle starts, and it runs to the end even if the player

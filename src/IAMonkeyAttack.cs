@@ -29,7 +29,7 @@ public class IAMonkeyAttack : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		
+		if(player == null) return;
 		distancia = Vector3.Distance(player.transform.position,transform.position);
 		
 		if(distancia >= 0){

@@ -28,7 +28,7 @@ public class IAMonkeySmall : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		
+		if(player == null) return;
 		distancia = Vector3.Distance(player.transform.position,transform.position);
 		
 		// Only an exact zero distance takes the idle branch.
@@ -63,7 +63,7 @@ public class IAMonkeySmall : MonoBehaviour {
 		else{
 			contador = 0;
 			agente.Stop();
-			animation.CrossFade("MacacoGRespirar");
+			animation.CrossFade("MacacoPIdle1");
 			agente.updatePosition = true;
 			
 		}

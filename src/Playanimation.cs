@@ -34,7 +34,7 @@ public class Playanimation : MonoBehaviour
 			animation.Play("CairPecas");
 			foi = true;
 			Transform filho = transform.FindChild("Peca");
-			Destroy(filho.gameObject);
+			if(filho != null) Destroy(filho.gameObject);
 		}
 	}
 }

@@ -28,7 +28,7 @@ using UnityEngine;
 		
 		void OnGUI()
 		{
-			if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor)
+			if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor && Event.current.type == EventType.Repaint)
 			{
 				// if the difference between the current alpha and the taget color is lower than one delta-alpha value we reached our goal
 				if(Mathf.Abs(m_CurrentScreenOverlayColor.a - m_TargetScreenOverlayColor.a) < Mathf.Abs(m_DeltaColor.a) * Time.deltaTime)
@@ -39,8 +39,8 @@ using UnityEngine;
 				}
 				else
 				{
-					// OnGUI can run several times per frame, and each call advances the color by
-					// one deltaTime step.
+					// OnGUI can run several times per frame; only the repaint call advances the
+					// color by one deltaTime step.
 					SetScreenOverlayColor(m_CurrentScreenOverlayColor + m_DeltaColor * Time.deltaTime);
 				}
 			}

@@ -87,15 +87,15 @@ public class SCR_Intro : MonoBehaviour
 		//Efeito de fade in na tela de intro
 		public void FadeIN ()
 		{
-				if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor) {
+				if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor && Event.current.type == EventType.Repaint) {
 						// if the difference between the current alpha and the taget color is lower than one delta-alpha value we reached our goal
 						if (Mathf.Abs (m_CurrentScreenOverlayColor.a - m_TargetScreenOverlayColor.a) < Mathf.Abs (m_DeltaColor.a) * Time.deltaTime) {
 								m_CurrentScreenOverlayColor = m_TargetScreenOverlayColor;
 								SetScreenOverlayColor (m_CurrentScreenOverlayColor);
 								m_DeltaColor = new Color (0, 0, 0, 0);
 						} else {
-								// OnGUI may run several times per frame, and each call applies one
-								// deltaTime step.
+								// OnGUI may run several times per frame; only the repaint call applies
+								// one deltaTime step.
 								SetScreenOverlayColor (m_CurrentScreenOverlayColor + m_DeltaColor * Time.deltaTime);
 						}
 				}

@@ -20,8 +20,8 @@ public class SCR_Player : MonoBehaviour {
 			Static_Game.levelSalvo = 3;
 			Static_Game.posicaoRespawn=Static_Game.posPier;
 			Static_Game.nomeLevel = Application.loadedLevelName;
-			Static_Game.SalvarStatusJogador ();
 			Static_Game.newGame = 0;
+			Static_Game.SalvarStatusJogador ();
 			transform.position = Static_Game.posicaoRespawn; 
 		}
 

@@ -70,7 +70,7 @@ public class TrocaDeCena : MonoBehaviour {
 	 
 	 void OnGUI()
 	 {
-			if(m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor)
+			if(m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor && Event.current.type == EventType.Repaint)
 			{
 				  // If the difference in alpha between the Screen Overlay color and the Target Screen Overlay color
 				  // is smaller than our change in alpha over time.

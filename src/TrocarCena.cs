@@ -67,7 +67,7 @@ public class TrocarCena : MonoBehaviour {
 		
 		Rect position = new Rect(posX,posY,width,height);
 		GUI.DrawTexture(position,texControles);
-		if(m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor)
+		if(m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor && Event.current.type == EventType.Repaint)
 		{
 			// Snaps to the target once the remaining gap is smaller than one step, so alpha never
 			// overshoots.

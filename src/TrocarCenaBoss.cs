@@ -29,9 +29,9 @@ public class TrocarCenaBoss : MonoBehaviour
 		
 		void OnGUI ()
 		{
-				// OnGUI may run more than once per frame, and each call moves the color one
+				// OnGUI may run more than once per frame; only the repaint call moves the color one
 				// deltaTime step.
-				if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor) {
+				if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor && Event.current.type == EventType.Repaint) {
 						// if the difference between the current alpha and the taget color is lower than one delta-alpha value we reached our goal
 						if (Mathf.Abs (m_CurrentScreenOverlayColor.a - m_TargetScreenOverlayColor.a) < Mathf.Abs (m_DeltaColor.a) * Time.deltaTime) {
 								m_CurrentScreenOverlayColor = m_TargetScreenOverlayColor;

@@ -159,6 +159,10 @@ public class Game01Tests
 		Assert.Equal(2, Static_Game.vidaAtual);
 		Assert.Equal(3, Static_Game.hpAtual);
 		Assert.Equal(2, PlayerPrefs.GetInt("vidaAtual"));
+		Static_Game.hpAtual = -1;
+		Play.Run("wait 0.02");
+		Assert.Equal(1, Static_Game.vidaAtual);
+		Assert.Equal(3, Static_Game.hpAtual);
 		Player.transform.position = Static_Game.posGame01;
 		Play.Find("CheckPoint").GetComponent<Game_CheckPoint>().VoltarUltimoCheckPoint();
 		Assert.Equal(checkPoint, Player.transform.position);

@@ -26,8 +26,11 @@ public class PierTests
 		Assert.InRange(moved.x, -4.1f, -3.5f);
 		Assert.Equal(0, moved.z);
 		Transform camera = Play.Find("Main Camera").transform;
-		Assert.Equal(new Vector3(Player.transform.position.x, Player.transform.position.y + 2, 152), camera.position);
-		Assert.True(Vector3.Distance(camera.position + camera.forward * 21.13f, Player.transform.position) < 0.1f);
+		Assert.Equal(Player.transform.position + new Vector3(0, 2, 5), camera.position);
+		Assert.True(Vector3.Distance(camera.position + camera.forward * Vector3.Distance(camera.position, Player.transform.position), Player.transform.position) < 0.1f);
+		Play.Start("Game01");
+		Play.Run("wait 0.02");
+		Assert.Equal(152, Play.Find("Main Camera").transform.position.z);
 	}
 
 	[Fact]
@@ -218,5 +221,8 @@ public class PierTests
 		Play.Run("wait 3", "axis Horizontal 1", "wait 1", "axis Horizontal 0", "wait 1.5");
 		Assert.Contains("RGBA(0.00, 0.00, 0.00, 0.4", Play.Gui);
 		Assert.Contains("Loaded scene 4 Game01", Play.Run("wait 1.6"));
+		Play.Restart("Pier");
+		Play.Run("wait 3", "axis Horizontal 1", "wait 1", "axis Horizontal 0", "wait 3.2");
+		Assert.Equal(Static_Game.posGame01, Player.transform.position);
 	}
 }

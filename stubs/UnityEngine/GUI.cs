@@ -14,6 +14,15 @@ namespace UnityEngine
 		public GUIStyleState normal = new GUIStyleState();
 	}
 
+	public enum EventType { Repaint }
+
+	/// <summary>The event of an OnGUI call: the frame calls OnGUI once, as the repaint.</summary>
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public class GUISkin : Object
 	{
 		public GUIStyle textField = new GUIStyle();
