@@ -8,14 +8,14 @@ public class Redimencionar : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		float posX2,posY2;
-		float width2 = Screen.width/6*2;
-		posX2 = 100f;
-		float height2 = Screen.width/6*2;
+		float posY,height;
+		float posX = Screen.width/6*2;
+		posY = 100f;
+		float width = Screen.width/6*2;
 		
-		posY2 = Screen.height/6*2;
+		height = Screen.height/6*2;
 		// At 1920x1080 this gives x 640, y 100, width 640, height 360.
-		posicao = new Rect(width2,posX2,height2,posY2);
+		posicao = new Rect(posX,posY,width,height);
 	}
 	
 	// Update is called once per frame
