@@ -16,19 +16,12 @@ public class Die : MonoBehaviour
 		void Update ()
 		{
 				if (tocou) {
-						bool player;
-		
-						if (Static_Game.vidaAtual > 0) {
-								player = true;
-						} else {
-								player = false;
-						}
 						contador += Time.deltaTime;
 
 						// After 3 seconds, scene index 3 reloads if lives remain after the
 						// decrement; otherwise GameOver loads.
 						if (contador > 3) {
-								if (player) {
+								if (Static_Game.vidaAtual > 0) {
 										Application.LoadLevel (3);
 								} else {
 										Application.LoadLevel ("GameOver");
