@@ -14,14 +14,11 @@ public class GeradorDeMacacos : MonoBehaviour
 	void Start () 
 	{
 		pontoInicial = 1;
-		GameObject gerador;
+		GameObject macaco;
 		// Places one macacoGrande copy at macaco01's position. Vector3 is copied, so later
 		// movement of macaco01 does not carry the copy.
-		gerador = Instantiate(macacoGrande) as GameObject;
-		gerador.transform.position = new Vector3(
-			macaco01.transform.position.x,
-			macaco01.transform.position.y,
-			macaco01.transform.position.z);
+		macaco = Instantiate(macacoGrande) as GameObject;
+		macaco.transform.position = macaco01.transform.position;
 	}
 	
 	// Update is called once per frame

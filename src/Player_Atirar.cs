@@ -22,7 +22,7 @@ public class Player_Atirar : MonoBehaviour {
 				if(armaAtual == 2){ municaoAtual = Instantiate(Municao03) as GameObject; } //se for bazuca
 				
 				// The shot starts at this object's position and rotation.
-				municaoAtual.transform.position =  new Vector3(transform.position.x, transform.position.y, transform.position.z);
+				municaoAtual.transform.position = transform.position;
 				municaoAtual.transform.rotation = transform.rotation;
 			}
 		}else{
