@@ -90,7 +90,7 @@ public class IACroc : MonoBehaviour {
 	private void AnimacaoSubmergir(){
 		animation.CrossFade("CrocEmergir");
 		if(transform.position.y  > 24.2f){
-			transform.position -= Vector3.up*Time.deltaTime*1.5f;;
+			transform.position -= Vector3.up*Time.deltaTime*1.5f;
 		}
 	
 	}

@@ -24,7 +24,7 @@ public class SplashScript : MonoBehaviour
 				// Wait before fading out: the clip length plus 80 times the deltaTime of the first
 				// frame, fixed at Start.
 				intervaloFade = cutout.animation ["Fade"].length + 80f * Time.deltaTime;
-				cutout.guiTexture.pixelInset = new Rect (0f, 0f, (float)Screen.width, (float)Screen.height);
+				cutout.guiTexture.pixelInset = new Rect (0f, 0f, Screen.width, Screen.height);
 				cutout.animation ["Fade"].speed = splashSpeed * fadeSpeed;
 		}
 
