@@ -100,10 +100,9 @@ public class GUIStatsPlayer : MonoBehaviour {
 		
 		//BARRA DE ENERGIA 
 		GUI.skin = barraEnergy;
-		int valorArma = Static_Game.specialPower;
 		// The bar height scales with specialPower out of 100. With altura 213 and power 50,
 		// tamanho = 71 and the drawn height is 106.5.
-		float tamanho = (altura*(2.0f/3.0f))*valorArma/100;
+		float tamanho = (altura*(2.0f/3.0f))*Static_Game.specialPower/100;
 		// Below one pixel the fill is skipped, so zero power shows only the background.
 		if(tamanho > 1.0f){
 			recBarraBG = new Rect(Screen.width-x*3,y,largura/8,tamanho*1.5f);
